@@ -33,16 +33,13 @@ namespace ZalleDor
                     foreach (string line in filestuff)
                     {
                         VariablesWatchListRecords currentWatchlistRecord = new VariablesWatchListRecords();
-                        {
-                            // A line with no comma yields fewer than two values, so reading index
-                            // 1 throws and ends loading at that line; records added before it stay
-                            // in the list.
-                            var wqParsedValues = StringFunctions.ParseCommaDelimitedData(line);
-                            currentWatchlistRecord.Call = wqParsedValues[0];
-                            currentWatchlistRecord.Description = wqParsedValues[1];
-                            WatchListRecords.WatchlistRecords.Add(currentWatchlistRecord);
-                           
-                        }
+                        // A line with no comma yields fewer than two values, so reading index
+                        // 1 throws and ends loading at that line; records added before it stay
+                        // in the list.
+                        var wqParsedValues = StringFunctions.ParseCommaDelimitedData(line);
+                        currentWatchlistRecord.Call = wqParsedValues[0];
+                        currentWatchlistRecord.Description = wqParsedValues[1];
+                        WatchListRecords.WatchlistRecords.Add(currentWatchlistRecord);
                     }
                      
                 }
